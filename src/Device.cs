@@ -69,6 +69,34 @@ namespace ObmeVia
         public event EventHandler<StateChangeEventArgs> StateChanged;
 
         /// <summary>
+        /// Applies a translated input from the device to the matching state property and raises
+        /// StateChanged for the inputs that have a StateId of the same name.
+        /// </summary>
+        internal void UpdateState(ButtonId button, bool value)
+        {
+            StateId? state = null;
+            switch (button)
+            {
+                case ButtonId.OffHook: IsOffHook = value; break;
+                case ButtonId.Mute: IsMicrophoneMuted = value; break;
+                case ButtonId.Ringer: IsRinging = value; break;
+                case ButtonId.OnHold: IsOnHold = value; break;
+                case ButtonId.LineBusy: IsLineBusy = value; state = StateId.LineBusy; break;
+                case ButtonId.OutOfRange: IsOutOfRange = value; state = StateId.OutOfRange; break;
+                case ButtonId.AudioLink: IsAudioLinkOpen = value; state = StateId.AudioLink; break;
+                case ButtonId.CommunicationLink: IsCommunicationLinkOpen = value; state = StateId.CommunicationLink; break;
+                case ButtonId.IdleBusy: state = StateId.IdleBusy; break;
+                case ButtonId.HeadsetDocked: IsHeadsetDocked = value; state = StateId.HeadsetDocked; break;
+                case ButtonId.HeadsetQdConnected: IsHeadsetQdConnected = value; state = StateId.HeadsetQDConnected; break;
+                case ButtonId.HeadsetJackConnected: IsHeadsetJackConnected = value; state = StateId.HeadsetJackConnected; break;
+            }
+            if (state.HasValue)
+            {
+                StateChanged?.Invoke(this, new StateChangeEventArgs { State = state.Value, Value = value });
+            }
+        }
+
+        /// <summary>
         /// Private event to get the attribute value of LeftChannelDeactivated
         /// </summary>
         /// <value>

@@ -7,5 +7,5 @@ namespace ObmeVia
     /// </summary>
     /// <param name="deviceInfo"> Information about the attached device.</param>
     [UnmanagedFunctionPointerAttribute(CallingConvention.Cdecl)]
-    internal delegate void DeviceAttachedFunc(FenlarioDeviceInfo deviceInfo);
+    internal delegate void DeviceAttachedFunc(FenlarioDeviceInformation deviceInfo);
 }

@@ -110,7 +110,7 @@ namespace ObmeVia
                             // Only Boolean and String current values are decoded. A Boolean is
                             // read as a single byte and kept as its decimal text, so a stored 1
                             // becomes "1". Any other data type leaves CurrentValue null.
-                            if (deviceSettings[i].SettingInfo.SettingDataType == DataType.Boolean)
+                            if (deviceSettings[i].SettingInfo.SettingDataType == DataType.Byte)
                             {
                                 var temp = new byte[1];
                                 Marshal.Copy(deviceSettings[i].SettingInfo.CurrentValue, temp, 0, 1);
@@ -199,7 +199,7 @@ namespace ObmeVia
                     if (setting.CurrentValue == null)
                         setting.CurrentValue = string.Empty;
 
-                    if (setting.SettingDataType == DataType.Boolean)
+                    if (setting.SettingDataType == DataType.Byte)
                     {
                         updatedSettings[index].CurrentValue =
                             Marshal.AllocHGlobal(Marshal.SizeOf(setting.CurrentValue.Length));
@@ -623,7 +623,7 @@ namespace ObmeVia
             var gainbands = IntPtr.Zero;
             var eqbands = new List<IEqualizerBand>();
             var tempStatus = Helpers.NativeProvider.GetEqualizerParameters(deviceId,out gainbands, ref bands);
-            if (tempStatus == DeviceStatus.Ok)
+            if (tempStatus == DeviceStatus.ReturnOk)
             {
                 var eqSize = Marshal.SizeOf(typeof (EqualizerBands));
                 var temgain = gainbands;
@@ -679,7 +679,7 @@ namespace ObmeVia
                 // A separate cursor is used so remoteMmiTypes keeps the base address needed by
                 // FreeRemoteMmiTypes.
                 var remoteMmiDefinition = remoteMmiTypes;
-                if (remoteMmiTypes != IntPtr.Zero && outputStatus == DeviceStatus.Ok)
+                if (remoteMmiTypes != IntPtr.Zero && outputStatus == DeviceStatus.ReturnOk)
                 {
                     var remoteMmiDefinitionSize = Marshal.SizeOf(typeof (RemoteMmiDefinition));
                     for (var i = 0; i < count; i++)

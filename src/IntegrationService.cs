@@ -1,6 +1,5 @@
 namespace ObmeVia
 {
-    using ObmeVia.Core;
     using System;
     using System.Diagnostics;
     using System.Runtime.InteropServices;

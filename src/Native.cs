@@ -150,12 +150,12 @@ namespace ObmeVia
 
         //FreeDeviceInfo
         [DllImport("libjabra.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "Fenlario_FreeDeviceInfo")]
-        static extern internal void Fenlario_FreeDeviceInfo(FenlarioDeviceInfo deviceInfo);
+        static extern internal void Fenlario_FreeDeviceInfo(FenlarioDeviceInformation deviceInfo);
         /// <summary>
         /// The struct is passed by value, so the native side receives a copy of the managed fields.
         /// Any pointers it holds are the ones released.
         /// </summary>
-        public void FreeDeviceInfo(FenlarioDeviceInfo deviceInfo)
+        public void FreeDeviceInfo(FenlarioDeviceInformation deviceInfo)
         {
             Fenlario_FreeDeviceInfo(deviceInfo);
         }
@@ -2070,7 +2070,7 @@ namespace ObmeVia
             var temp = new List<SensorRange>();
             // regions is only read after an OK status, so its contents on failure do not matter.
             var status = Fenlario_GetSensorRegions(deviceID, out regions);
-            if (status == DeviceStatus.OK)
+            if (status == DeviceStatus.ReturnOk)
             {
                 // Region 0 comes from start0/end0. The order in the array matches the struct field
                 // order, with 0, 1 and 2 at indexes 0, 1 and 2.

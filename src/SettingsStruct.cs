@@ -12,7 +12,7 @@ namespace ObmeVia
         /// <summary>
         /// Array of key value
         /// </summary>
-        public ListKeyValueNew[] ListKeyValues;
+        public ListKeyValue[] ListKeyValues;
         /// <summary>
         /// Details about the setting info
         /// </summary>

@@ -1,0 +1,81 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ObmeVia.Tests
+{
+    /// <summary>
+    /// The StandIn_ exports of the native stand-in: the person at the simulated device.
+    /// </summary>
+    internal static class StandIn
+    {
+        private const string Lib = "standin";
+        internal const ushort Headset = 1;
+        internal const ushort Camera = 2;
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Plug")]
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal static extern bool Plug(ushort deviceId, [MarshalAs(UnmanagedType.I1)] bool pluggedIn);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Inspect")]
+        private static extern IntPtr InspectPtr(ushort deviceId, string what);
+
+        internal static string Inspect(ushort deviceId, string what) => Marshal.PtrToStringAnsi(InspectPtr(deviceId, what));
+    }
+
+    /// <summary>
+    /// A device service started the way a program starts it, with its devices found.
+    /// </summary>
+    internal sealed class Session : IDisposable
+    {
+        internal readonly IDeviceService Service;
+
+        internal Session(Action<ServiceFactory> setup = null)
+        {
+            var factory = new ServiceFactory();
+            setup?.Invoke(factory);
+            Service = factory.CreateDeviceService();
+            var scanned = new ManualResetEventSlim();
+            Service.FirstScanDone += (s, e) => scanned.Set();
+            Assert.True(scanned.Wait(TimeSpan.FromSeconds(5)), "first scan not done");
+        }
+
+        internal IDevice Headset => Device(StandIn.Headset);
+        internal IDevice Camera => Device(StandIn.Camera);
+
+        internal IDevice Device(ushort id)
+        {
+            foreach (var device in Service.AvailableDevices)
+            {
+                if (device.DeviceId == id) return device;
+            }
+            return null;
+        }
+
+        public void Dispose() => Service.Dispose();
+    }
+
+    /// <summary>
+    /// Waits for an event raised on another thread.
+    /// </summary>
+    internal sealed class Waiter<T>
+    {
+        private readonly ManualResetEventSlim signal = new ManualResetEventSlim();
+        internal T Value { get; private set; }
+
+        internal void Set(T value)
+        {
+            Value = value;
+            signal.Set();
+        }
+
+        internal T Wait()
+        {
+            Assert.True(signal.Wait(TimeSpan.FromSeconds(5)), "event not raised");
+            return Value;
+        }
+    }
+}
