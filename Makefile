@@ -1,7 +1,7 @@
 # Builds the library, the native stand-in and the tests or the example, and runs them under Mono.
 SHELL := /bin/bash
 CONFIG ?= Debug
-# The stand-in is built under the exact file name that Native.cs imports; tests and the example
+# The stand-in is built under the exact file name that Native.cs imports; the tests
 # reach its StandIn_ exports through the link libstandin.so to that same file.
 NATIVE_LIB := $(shell grep -o -m1 'DllImport."[^"]*"' src/Native.cs | cut -d'"' -f2)
 NUGET_PACKAGES ?= $(HOME)/.nuget/packages
@@ -25,5 +25,4 @@ test:
 example:
 	dotnet build examples/ObmeVia.Example -c $(CONFIG) -nologo -v q
 	gcc -shared -fPIC -O2 -pthread -o $(EXAMPLE_OUT)/$(NATIVE_LIB) $(STANDIN)
-	ln -sf $(NATIVE_LIB) $(EXAMPLE_OUT)/libstandin.so
 	mono $(EXAMPLE_OUT)/ObmeVia.Example.exe
