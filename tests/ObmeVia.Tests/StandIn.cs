@@ -20,6 +20,18 @@ namespace ObmeVia.Tests
         [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool Plug(ushort deviceId, [MarshalAs(UnmanagedType.I1)] bool pluggedIn);
 
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_TranslatedInput")]
+        internal static extern void TranslatedInput(ushort deviceId, ButtonId button, [MarshalAs(UnmanagedType.I1)] bool value);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_RawInput")]
+        internal static extern void RawInput(ushort deviceId, ushort usagePage, ushort usage, [MarshalAs(UnmanagedType.I1)] bool value);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Busylight")]
+        internal static extern void Busylight(ushort deviceId, [MarshalAs(UnmanagedType.I1)] bool on);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Battery")]
+        internal static extern void Battery(ushort deviceId, byte level, [MarshalAs(UnmanagedType.I1)] bool charging);
+
         [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Inspect")]
         private static extern IntPtr InspectPtr(ushort deviceId, string what);
 
