@@ -112,7 +112,7 @@ typedef struct { char Name[64]; uint8_t Addr[6]; bool Connected; } Bt;
 typedef struct { int32_t pan, tilt; uint16_t zoom; } Ptz;
 typedef struct { int32_t contrast, sharpness, brightness, saturation, wb, wbAuto; } Color;
 typedef struct {
-    uint16_t id; int kind; int32_t pid; const char *name, *usbPath, *parent, *dongleName, *variant, *esn;
+    uint16_t id; int kind; int32_t pid; const char *name, *defaultName, *usbPath, *parent, *dongleName, *variant, *esn;
     int32_t errorStatus, isDongle; bool attached;
     char fw[32];
     bool offHook, ringer, mute, hold, online, busylight;
@@ -145,6 +145,8 @@ static const char *const buttonNames[NBUTTONS] = { "Hook", "Mute", "Volume up" }
 static const int32_t mmiTypes[NMMI] = { 0 /* MFB */, 128 /* BUSYLIGHT */ };
 static const Color colorDefaults = { 50, 50, 50, 50, 4500, 1 };
 
+static void copy_text(char *dst, size_t n, const char *src) { snprintf(dst, n, "%s", src ? src : ""); }
+
 static void bt_set(Bt *b, const char *name, uint8_t last, bool connected)
 {
     snprintf(b->Name, sizeof b->Name, "%s", name);
@@ -157,7 +159,7 @@ static void reset_devices(void)
 {
     memset(devs, 0, sizeof devs);
     Dev *h = &devs[0], *c = &devs[1];
-    h->id = 1; h->kind = HEADSET; h->pid = 0x0A12; h->name = "Fenlario Wireless Headset";
+    h->id = 1; h->kind = HEADSET; h->pid = 0x0A12; h->name = "Fenlario Wireless Headset"; h->defaultName = "My Headset";
     h->usbPath = "/dev/hidraw1"; h->parent = "USB\\VID_0B0E&PID_0A12\\7&1A2B3C4D"; h->isDongle = 1;
     h->dongleName = "Fenlario Link Dongle"; h->variant = "MS"; h->esn = "HS70A1B2C3D4"; strcpy(h->fw, "3.1.2");
     h->battery = 80; h->earbudLevel[0] = 75; h->earbudLevel[1] = 70;
@@ -168,7 +170,7 @@ static void reset_devices(void)
     h->npaired = 3;
     h->dectKey = 0;
 
-    c->id = 2; c->kind = CAMERA; c->pid = 0x3011; c->name = "Fenlario Room Camera";
+    c->id = 2; c->kind = CAMERA; c->pid = 0x3011; c->name = "Fenlario Room Camera"; c->defaultName = "Meeting Room";
     c->usbPath = "/dev/video0"; c->parent = "USB\\VID_0B0E&PID_3011\\7&5E6F7A8B"; c->isDongle = 0;
     c->dongleName = ""; c->variant = "00"; c->esn = "CAM0D4E5F6A7"; strcpy(c->fw, "1.8.0");
     c->errorStatus = 13; c->hidState = 0; c->secureMode = 0;
@@ -176,7 +178,7 @@ static void reset_devices(void)
 
     for (int i = 0; i < 2; i++) {
         devs[i].attached = true; devs[i].sidetone = 1; devs[i].ringtone = 1;
-        snprintf(devs[i].deviceName, sizeof devs[i].deviceName, "%s", devs[i].name);
+        copy_text(devs[i].deviceName, sizeof devs[i].deviceName, devs[i].defaultName);
     }
 }
 
@@ -265,7 +267,6 @@ static void *scan(void *unused)
     return NULL;
 }
 
-static void copy_text(char *dst, size_t n, const char *src) { snprintf(dst, n, "%s", src ? src : ""); }
 
 /* ---- start-up ---- */
 EXPORT int32_t Fenlario_GetVersion(char *version, int32_t count)
@@ -730,7 +731,7 @@ EXPORT int32_t Fenlario_FactoryReset(uint16_t id)
     Dev *d = find(id);
     if (!d) return DEVICE_UNKNOWN;
     d->sidetone = 1; d->ringtone = 1; d->nfailed = 0;
-    copy_text(d->deviceName, sizeof d->deviceName, d->name);
+    copy_text(d->deviceName, sizeof d->deviceName, d->defaultName);
     return OK;
 }
 EXPORT bool Fenlario_IsSettingProtectionEnabled(uint16_t id) { (void)id; return false; }
