@@ -32,6 +32,14 @@ namespace ObmeVia.Tests
         [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Battery")]
         internal static extern void Battery(ushort deviceId, byte level, [MarshalAs(UnmanagedType.I1)] bool charging);
 
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_PressButton")]
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal static extern bool PressButton(ushort deviceId, ushort button, ushort action);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_PressRemoteMmi")]
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal static extern bool PressRemoteMmi(ushort deviceId, RemoteMmiType type, RemoteMmiInput action);
+
         [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Inspect")]
         private static extern IntPtr InspectPtr(ushort deviceId, string what);
 
