@@ -40,6 +40,9 @@ namespace ObmeVia.Tests
         [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool PressRemoteMmi(ushort deviceId, RemoteMmiType type, RemoteMmiInput action);
 
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_DeviceLog")]
+        internal static extern void DeviceLog(ushort deviceId, string line);
+
         [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Inspect")]
         private static extern IntPtr InspectPtr(ushort deviceId, string what);
 
