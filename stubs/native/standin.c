@@ -1744,10 +1744,12 @@ EXPORT void StandIn_HearThrough(uint16_t id, bool enabled)
 {
     if (is_headset(id) && hearThroughCb) hearThroughCb(id, enabled);
 }
-EXPORT void StandIn_LinkQuality(uint16_t id, int32_t quality)
+EXPORT bool StandIn_LinkQuality(uint16_t id, int32_t quality)
 {
     Dev *d = find(id);
-    if (d && d->linkCb) d->linkCb(id, quality);
+    if (!d || !d->linkCb) return false;
+    d->linkCb(id, quality);
+    return true;
 }
 
 /* What the device received, as text, for tests and the example to read. */

@@ -43,6 +43,22 @@ namespace ObmeVia.Tests
         [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_DeviceLog")]
         internal static extern void DeviceLog(ushort deviceId, string line);
 
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_CameraStreaming")]
+        internal static extern void CameraStreaming(ushort deviceId, [MarshalAs(UnmanagedType.I1)] bool video, [MarshalAs(UnmanagedType.I1)] bool audio);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_PeopleCount")]
+        internal static extern void PeopleCount(ushort deviceId, short people);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_LeftEarbud")]
+        internal static extern void LeftEarbud(ushort deviceId, [MarshalAs(UnmanagedType.I1)] bool inEar);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_HearThrough")]
+        internal static extern void HearThrough(ushort deviceId, [MarshalAs(UnmanagedType.I1)] bool enabled);
+
+        [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_LinkQuality")]
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal static extern bool LinkQuality(ushort deviceId, LinkQuality quality);
+
         [DllImport(Lib, CallingConvention = CallingConvention.Cdecl, EntryPoint = "StandIn_Inspect")]
         private static extern IntPtr InspectPtr(ushort deviceId, string what);
 
