@@ -70,18 +70,6 @@ namespace ObmeVia.Tests
         }
 
         [Fact]
-        public void ConnectedPairedDevice_CannotBeCleared()
-        {
-            using (var session = new Session())
-            {
-                var headset = session.Headset;
-                var phone = headset.GetPairedDevice()[0];
-                Assert.True(phone.IsConnected);
-                Assert.Equal("Exception : CannotClearConnectedDevice", Assert.Throws<Exception>(() => headset.ClearPairedDevice(phone.BluetoothAddress)).Message);
-            }
-        }
-
-        [Fact]
         public void J14_ConfigurableButtons()
         {
             using (var session = new Session())

@@ -165,14 +165,14 @@ namespace ObmeVia.Tests
             var config = new ConfigurationParams
             {
                 DeviceCatalogue = catalogue,
-                CloudConfig = new CloudConfig { BaseUrlCapabilities = "http://127.0.0.1:8080/caps", BaseUrlFirmware = "http://127.0.0.1:8080/fw", Proxy = "" }
+                CloudConfig = new CloudConfig { BaseUrlCapabilities = "https://capabilities.invalid", BaseUrlFirmware = "https://firmware.invalid", Proxy = "" }
             };
             using (var session = new Session(f => f.SetConfigurationParameters(config)))
             {
                 Assert.True(bothUpdated.Wait(TimeSpan.FromSeconds(5)));
                 Assert.Equal(new[] { 1, 2 }, updated.OrderBy(i => i));
                 Assert.Equal("catalogue=1;zip=" + zip + ";delay=7;refreshAtConnect=1;refreshAtStartup=0;scope=3;fetch=0;"
-                    + "cloud=1;block=0;capabilities=http://127.0.0.1:8080/caps;firmware=http://127.0.0.1:8080/fw;proxy=", StandIn.Inspect(0, "config"));
+                    + "cloud=1;block=0;capabilities=https://capabilities.invalid;firmware=https://firmware.invalid;proxy=", StandIn.Inspect(0, "config"));
 
                 Assert.True(session.Service.PreloadDeviceInfo(zip));
                 Assert.Equal(DeviceStatus.ReturnOk, session.Service.PreloadAttachedDeviceInfo(StandIn.Headset, zip));
