@@ -227,7 +227,7 @@ static char catalogueZip[256];
 static CloudParams cloud; static bool haveCloud;
 static char cloudCaps[256], cloudFw[256], cloudProxy[256];
 static bool nonFenlarioDetection, hidEventsNonFenlario, stdHidEventsFenlario = true;
-static bool initialized, firstScanDone, stopScan;
+static bool initialized, stopScan;
 static pthread_t scanThread;
 static int loggingFlags;
 static char clientGuid[64], clientName[128]; static bool clientConnected, clientReady;
@@ -262,7 +262,6 @@ static void *scan(void *unused)
     usleep(100 * 1000); /* a USB scan takes a while */
     for (int i = 0; i < 2 && !stopScan; i++)
         if (devs[i].attached) report_attached(&devs[i]);
-    firstScanDone = true;
     if (!stopScan && firstScanCb) firstScanCb();
     return NULL;
 }
@@ -297,7 +296,7 @@ EXPORT bool Fenlario_InitializeV2(void (*firstScan)(void), void (*attached)(Devi
         copy_text(cloudProxy, sizeof cloudProxy, cloud.Proxy);
         haveCloud = true;
     }
-    initialized = true; firstScanDone = false; stopScan = false;
+    initialized = true; stopScan = false;
     pthread_create(&scanThread, NULL, scan, NULL);
     return true;
 }
