@@ -77,18 +77,60 @@ namespace ObmeVia
             StateId? state = null;
             switch (button)
             {
-                case ButtonId.OffHook: IsOffHook = value; break;
-                case ButtonId.Mute: IsMicrophoneMuted = value; break;
-                case ButtonId.Ringer: IsRinging = value; break;
-                case ButtonId.OnHold: IsOnHold = value; break;
-                case ButtonId.LineBusy: IsLineBusy = value; state = StateId.LineBusy; break;
-                case ButtonId.OutOfRange: IsOutOfRange = value; state = StateId.OutOfRange; break;
-                case ButtonId.AudioLink: IsAudioLinkOpen = value; state = StateId.AudioLink; break;
-                case ButtonId.CommunicationLink: IsCommunicationLinkOpen = value; state = StateId.CommunicationLink; break;
-                case ButtonId.IdleBusy: state = StateId.IdleBusy; break;
-                case ButtonId.HeadsetDocked: IsHeadsetDocked = value; state = StateId.HeadsetDocked; break;
-                case ButtonId.HeadsetQdConnected: IsHeadsetQdConnected = value; state = StateId.HeadsetQDConnected; break;
-                case ButtonId.HeadsetJackConnected: IsHeadsetJackConnected = value; state = StateId.HeadsetJackConnected; break;
+                case ButtonId.OffHook:
+                    IsOffHook = value;
+                    break;
+
+                case ButtonId.Mute:
+                    IsMicrophoneMuted = value;
+                    break;
+
+                case ButtonId.Ringer:
+                    IsRinging = value;
+                    break;
+
+                case ButtonId.OnHold:
+                    IsOnHold = value;
+                    break;
+
+                case ButtonId.LineBusy:
+                    IsLineBusy = value;
+                    state = StateId.LineBusy;
+                    break;
+
+                case ButtonId.OutOfRange:
+                    IsOutOfRange = value;
+                    state = StateId.OutOfRange;
+                    break;
+
+                case ButtonId.AudioLink:
+                    IsAudioLinkOpen = value;
+                    state = StateId.AudioLink;
+                    break;
+
+                case ButtonId.CommunicationLink:
+                    IsCommunicationLinkOpen = value;
+                    state = StateId.CommunicationLink;
+                    break;
+
+                case ButtonId.IdleBusy:
+                    state = StateId.IdleBusy;
+                    break;
+
+                case ButtonId.HeadsetDocked:
+                    IsHeadsetDocked = value;
+                    state = StateId.HeadsetDocked;
+                    break;
+
+                case ButtonId.HeadsetQdConnected:
+                    IsHeadsetQdConnected = value;
+                    state = StateId.HeadsetQDConnected;
+                    break;
+
+                case ButtonId.HeadsetJackConnected:
+                    IsHeadsetJackConnected = value;
+                    state = StateId.HeadsetJackConnected;
+                    break;
             }
             if (state.HasValue)
             {
@@ -122,7 +164,10 @@ namespace ObmeVia
                 _leftEarbudStatusDelegate = LeftEarBudStatusEvent;
                 Helpers.NativeProvider.RegisterLeftEarbudStatus((UInt16)this.DeviceId, _leftEarbudStatusDelegate);
             }
-            remove { }
+            remove
+            {
+                LeftEarbudStatusInput -= value;
+            }
         }
 
         private event EventHandler<LinkQualityEventArgs> _linkQualityInput;    
@@ -166,11 +211,11 @@ namespace ObmeVia
         private void LinkQualityEvent(UInt16 deviceId, LinkQuality linkQuality)
         {
             // The handler list is read once into a local, so a concurrent remove cannot change it
-            // between the null test and the call. BeginInvoke runs the handlers on a thread-pool
-            // thread, so the native callback returns without waiting for subscriber code. The
-            // sender passed to subscribers is the boxed UInt16 device id, not this Device.
+            // between the null test and the call. Each handler is begun on a thread-pool thread,
+            // so the native callback returns without waiting for subscriber code. The sender
+            // passed to subscribers is the boxed UInt16 device id, not this Device.
             var incomingCall = this._linkQualityInput;
-            incomingCall?.BeginInvoke(deviceId, new LinkQualityEventArgs { LinkQuality = linkQuality }, null, null);
+            Helpers.BeginInvokeEach(incomingCall, deviceId, new LinkQualityEventArgs { LinkQuality = linkQuality });
         }
 
         #endregion
@@ -744,6 +789,7 @@ namespace ObmeVia
         public virtual void SetHookState(bool offHook)            
         {
             Helpers.CheckDeviceStatusForExceptions(Helpers.NativeProvider.SetOffHook((UInt16)this.DeviceId, offHook));            
+            IsOffHook = offHook;
         }
 
         /// <summary>
@@ -754,6 +800,7 @@ namespace ObmeVia
         public virtual void SetAudioLinkState(bool linkOpen)
         {
             Helpers.CheckDeviceStatusForExceptions(Helpers.NativeProvider.SetOnline((UInt16)this.DeviceId, linkOpen));
+            IsAudioLinkOpen = linkOpen;
         }
 
         /// <summary>
@@ -775,6 +822,7 @@ namespace ObmeVia
         public virtual void SetMicrophoneMuted(bool muted)
         {
             Helpers.CheckDeviceStatusForExceptions(Helpers.NativeProvider.SetMute((UInt16)this.DeviceId, muted));
+            IsMicrophoneMuted = muted;
         }
 
         /// <summary>
@@ -784,6 +832,7 @@ namespace ObmeVia
         public virtual void SetRinger(bool ringing)
         {            
             Helpers.CheckDeviceStatusForExceptions(Helpers.NativeProvider.SetRinger((UInt16)this.DeviceId, ringing));
+            IsRinging = ringing;
         }
 
         /// <summary>
@@ -828,6 +877,7 @@ namespace ObmeVia
         public virtual void SetCallOnHold(bool onHold)
         {
             Helpers.CheckDeviceStatusForExceptions(Helpers.NativeProvider.SetHold((UInt16)this.DeviceId, onHold));
+            IsOnHold = onHold;
         }
 
         /// <summary>
@@ -1453,10 +1503,9 @@ namespace ObmeVia
         [ExcludeFromCodeCoverage]
         public virtual DeviceStatus UploadRingtone(string fileName)
         {
-            // NotSupported goes to the check and is returned if the check does not throw.
-            // UploadWavRingtone is the path that calls native code.
-            Helpers.CheckDeviceStatusForExceptions(DeviceStatus.NotSupported);
-            return DeviceStatus.NotSupported;
+            DeviceStatus status = Helpers.NativeProvider.UploadRingtone((UInt16)this.DeviceId, fileName);
+            Helpers.CheckDeviceStatusForExceptions(status);
+            return status;
         }
 
         /// <summary>
@@ -1628,10 +1677,9 @@ namespace ObmeVia
         {
             IntPtr timePtr = IntPtr.Zero;
             Helpers.CheckDeviceStatusForExceptions(Helpers.NativeProvider.GetTimestamp((UInt16)this.DeviceId, out timePtr));
-            // The timestamp comes back as a value packed into the out pointer. ToInt32 keeps it
-            // within Int32 and throws OverflowException on a 64-bit process if the value does not
-            // fit.
-            return Helpers.FromUnixTime(timePtr.ToInt32());
+            // The timestamp comes back as a value packed into the out pointer; its low 32 bits
+            // are read as an unsigned count of seconds.
+            return Helpers.FromUnixTime((uint)timePtr.ToInt64());
         }
 
 
@@ -1868,7 +1916,7 @@ namespace ObmeVia
             await Task.Run(() =>
             {
                 var id = (int)deviceId;
-                LeftEarbudStatusInput?.BeginInvoke(this, new LeftEarbudStatusEventArgs { DeviceId = id, Value = value }, null, null);
+                Helpers.BeginInvokeEach(LeftEarbudStatusInput, this, new LeftEarbudStatusEventArgs { DeviceId = id, Value = value });
             });
         }
 

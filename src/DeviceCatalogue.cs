@@ -30,9 +30,9 @@ namespace ObmeVia
 
         private void DeviceDataUpdatedEvent(UInt16 deviceId)
         {
-            // BeginInvoke raises the event on a thread-pool thread, so handlers run
+            // BeginInvoke raises each handler on a thread-pool thread, so handlers run
             // asynchronously, off the native callback. It is not supported on .NET Core.
-            OnDeviceDataUpdated?.BeginInvoke(this, new DeviceDataUpdatedEventArgs { DeviceId = deviceId }, null, null);
+            Helpers.BeginInvokeEach(OnDeviceDataUpdated, this, new DeviceDataUpdatedEventArgs { DeviceId = deviceId });
         }
     }
 }

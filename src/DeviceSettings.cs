@@ -54,6 +54,7 @@ namespace ObmeVia
                         outSetting.IsValidationSupported = deviceSettings[i].SettingInfo.IsValidationSupport;
                         outSetting.IsSettingProtected = deviceSettings[i].SettingInfo.IsSettingProtected;
                         outSetting.IsSettingProtectionEnabled = deviceSettings[i].SettingInfo.IsSettingProtectionEnabled;
+                        outSetting.IsPcSetting = deviceSettings[i].SettingInfo.IsPCsetting;
                         outSetting.SettingVisibility = deviceSettings[i].SettingInfo.SettingVisibility;
                         if (deviceSettings[i].SettingInfo.ListSize > 0)
                         {
@@ -338,21 +339,24 @@ namespace ObmeVia
                         condition[i].ButtonTypeKey = (ushort) configurableButtons[i].Id;
                         if (configurableButtons[i].Actions != null && configurableButtons[i].Actions.Count > 0)
                         {
+                            // Every action of the button is marshalled, one ButtonTakeOverEventType
+                            // each, so ButtonEventTypeSize matches what the native side reads.
                             condition[i].ButtonEventTypeSize = configurableButtons[i].Actions.Count;
-                            // Only the first action of each button is marshalled, but
-                            // ButtonEventTypeSize still carries the full action count.
-                            var ptype = new ButtonTakeOverEventType
+                            var typeOffset = Marshal.SizeOf(typeof (ButtonTakeOverEventType));
+                            condition[i].buttonTakeOverEventType = Marshal.AllocHGlobal(typeOffset * condition[i].ButtonEventTypeSize);
+                            for (var j = 0; j < condition[i].ButtonEventTypeSize; j++)
                             {
-                                Key = (ushort) configurableButtons[i].Actions.ElementAt(0).Key
-                            };
-                            condition[i].buttonTakeOverEventType =
-                                Marshal.AllocHGlobal(Marshal.SizeOf(typeof (ButtonTakeOverEventType)));
-                            Marshal.StructureToPtr(ptype, condition[i].buttonTakeOverEventType, false);
-                            Marshal.StructureToPtr(condition[i], pBuffer + (i*outputOffset), false);
+                                var ptype = new ButtonTakeOverEventType
+                                {
+                                    Key = (ushort) configurableButtons[i].Actions.ElementAt(j).Key
+                                };
+                                Marshal.StructureToPtr(ptype, condition[i].buttonTakeOverEventType + (j*typeOffset), false);
+                            }
                         }
+                        Marshal.StructureToPtr(condition[i], pBuffer + (i*outputOffset), false);
                     }
-                    // ButtonEventCount is the full list length, so the native side reads one
-                    // ButtonTakeOverEventInfo slot per button.
+                    // ButtonEventCount is the full list length, and every button's
+                    // ButtonTakeOverEventInfo slot is written, with or without actions.
                     takeOver.ButtonEventCount = configurableButtons.Count;
                     takeOver.buttonTakeOverEventInfo = pBuffer;
                     Marshal.StructureToPtr(takeOver, pTakeOverEvents, false);

@@ -99,10 +99,22 @@ namespace ObmeVia
         }
 
         /// <summary>
+        /// Raises each handler of an event with its own BeginInvoke, since BeginInvoke takes a
+        /// delegate with a single target only.
+        /// </summary>
+        public static void BeginInvokeEach<T>(EventHandler<T> handlers, object sender, T args)
+        {
+            foreach (EventHandler<T> handler in handlers?.GetInvocationList() ?? new Delegate[0])
+            {
+                handler.BeginInvoke(sender, args, null, null);
+            }
+        }
+
+        /// <summary>
         /// Unix time is counted in seconds from this UTC instant; 86400 maps to 1970-01-02.
         /// </summary>
         private static readonly DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-        public static DateTime FromUnixTime(this int unixTime)
+        public static DateTime FromUnixTime(this long unixTime)
         {
             return epoch.AddSeconds(unixTime);
         }

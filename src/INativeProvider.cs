@@ -10,12 +10,8 @@ namespace ObmeVia
     internal interface INativeProvider
     {
         DeviceStatus GetVersion(StringBuilder firmwareVersion, int count);
-        bool Initialize(FirstScanForDevicesDoneFunc firstscanDoneCallbackPointer, DeviceAttachedFunc deviceAttachedCallbackPointer, DeviceRemovedFunc deviceDetachedCallbackPointer, ButtonInDataRawHidFunc buttonInDataRawHidCallbackpointer, ButtonInDataTranslatedFunc buttonInDataTranslatedCallbackpointer, UInt32 instance, IntPtr configParams);
         bool InitializeV2(FirstScanForDevicesDoneFunc firstscanDoneCallbackPointer, DeviceAttachedFunc deviceAttachedCallbackPointer, DeviceRemovedFunc deviceDetachedCallbackPointer, ButtonInDataRawHidFunc buttonInDataRawHidCallbackpointer, ButtonInDataTranslatedFunc buttonInDataTranslatedCallbackpointer, bool nonFenlarioDeviceDectection, IntPtr configParams);
         bool Uninitialize();
-        bool IsFirstScanForDevicesDone();
-        bool IsDeviceAttached(UInt16 deviceId);
-        void GetAttachedFenlarioDevices(ref int count, IntPtr deviceInfoList);
         DeviceStatus GetFirmwareVersion(UInt16 deviceId, StringBuilder firmwareVersion, int count);
         IntPtr GetDeviceImagePath(UInt16 deviceId);
         IntPtr GetDeviceImageThumbnailPath(UInt16 deviceId);
@@ -134,7 +130,6 @@ namespace ObmeVia
         IntPtr GetSupportedFeatures(ushort deviceId, out int count);
         void FreeSupportedFeatures(IntPtr features);
         DeviceStatus RequestNoHangupToneNextTime(UInt16 deviceId);
-        void FreeCharArray(IntPtr array);
         int GetSupportedDeviceEvents(ushort deviceId);
         DeviceStatus SetSubscribedDeviceEvents(ushort deviceId, int eventMask);
         DeviceStatus GetRemoteMmiv2Types(ushort deviceId, out IntPtr types, out int count);

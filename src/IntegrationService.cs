@@ -156,7 +156,7 @@ namespace ObmeVia
             }
             else if (clientVersion == null)
             {
-                throw new ArgumentNullException("Client version cannot be null", "ClientVersion");
+                throw new ArgumentNullException("ClientVersion", "Client version cannot be null");
             }
             else if (connected)
             {

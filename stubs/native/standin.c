@@ -123,7 +123,7 @@ typedef struct {
     int wizard, hidState, secureMode; bool locked;
     Bt paired[MAXPAIRED]; int npaired; Bt found[2]; int nfound; bool autoPairing, pairingMode;
     PairedDevice foundList[2]; PairingListBlock foundBlock;
-    uint16_t takenAction[NBUTTONS];
+    uint32_t takenActions[NBUTTONS]; /* one bit per action key taken by the host */
     bool mmiFocus[NMMI]; int32_t mmiMask[NMMI]; MmiOutput mmiOutput[NMMI];
     bool devLog; char registration[512]; int32_t subscribedEvents;
     int hidCommands, ringtonesPlayed, rebootCount; bool noHangupTone;
@@ -160,7 +160,7 @@ static void reset_devices(void)
     memset(devs, 0, sizeof devs);
     Dev *h = &devs[0], *c = &devs[1];
     h->id = 1; h->kind = HEADSET; h->pid = 0x0A12; h->name = "Fenlario Wireless Headset"; h->defaultName = "My Headset";
-    h->usbPath = "/dev/hidraw1"; h->parent = "USB\\VID_0B0E&PID_0A12\\7&1A2B3C4D"; h->isDongle = 1;
+    h->usbPath = "/dev/hidraw1"; h->parent = "USB\\VID_F1E0&PID_0A12\\7&1A2B3C4D"; h->isDongle = 1;
     h->dongleName = "Fenlario Link Dongle"; h->variant = "MS"; h->esn = "HS70A1B2C3D4"; strcpy(h->fw, "3.1.2");
     h->battery = 80; h->earbudLevel[0] = 75; h->earbudLevel[1] = 70;
     h->hidState = 2; h->secureMode = 1; h->subscribedEvents = 0;
@@ -171,7 +171,7 @@ static void reset_devices(void)
     h->dectKey = 0;
 
     c->id = 2; c->kind = CAMERA; c->pid = 0x3011; c->name = "Fenlario Room Camera"; c->defaultName = "Meeting Room";
-    c->usbPath = "/dev/video0"; c->parent = "USB\\VID_0B0E&PID_3011\\7&5E6F7A8B"; c->isDongle = 0;
+    c->usbPath = "/dev/video0"; c->parent = "USB\\VID_F1E0&PID_3011\\7&5E6F7A8B"; c->isDongle = 0;
     c->dongleName = ""; c->variant = "00"; c->esn = "CAM0D4E5F6A7"; strcpy(c->fw, "1.8.0");
     c->errorStatus = 13; c->hidState = 0; c->secureMode = 0;
     c->ptz.zoom = 100; c->color = colorDefaults; c->roomCapacity = 10;
@@ -639,7 +639,7 @@ static void setting_info(void *block, SettingInfo *s, Dev *d, int i)
     } else if (i == 1) {
         s->Name = block_str(block, "Ringtone");
         s->HelpText = block_str(block, "Tone played for an incoming call");
-        s->ControlType = 2; s->DataType = 0; s->IsDependent = true;
+        s->ControlType = 2; s->DataType = 0; s->IsDependent = true; s->IsPc = true;
         uint8_t *v = block_add(block, 1); *v = (uint8_t)d->ringtone; s->CurrentValue = v;
         ListKeyValue *values = block_add(block, 3 * sizeof *values);
         for (int k = 0; k < 3; k++) {
@@ -1049,8 +1049,16 @@ static int32_t button_focus(uint16_t id, const ButtonTakeOver *t, bool take)
     const ButtonInfo *infos = t->Info;
     for (int i = 0; i < t->Count; i++) {
         const ButtonInfo *info = &infos[i];
-        if (info->TypeSize <= 0 || !info->Types || info->Key < 1 || info->Key > NBUTTONS) continue;
-        d->takenAction[info->Key - 1] = take ? ((const ButtonType *)info->Types)->Key : 0;
+        if (info->Key < 1 || info->Key > NBUTTONS) continue;
+        const ButtonType *types = info->Types;
+        uint32_t *taken = &d->takenActions[info->Key - 1];
+        bool noActions = info->TypeSize <= 0 || !types;
+        if (noActions && take) continue;
+        if (noActions) *taken = 0; /* a release without actions gives back the whole button */
+        for (int a = 0; !noActions && a < info->TypeSize; a++) {
+            uint32_t bit = types[a].Key < 32 ? 1u << types[a].Key : 0;
+            *taken = take ? *taken | bit : *taken & ~bit;
+        }
         named++;
     }
     return named ? OK : PARAMETER_FAIL;
@@ -1273,6 +1281,7 @@ static int32_t upload(uint16_t id, const char *file, int kind)
     return OK;
 }
 EXPORT int32_t Fenlario_UploadWavRingtone(uint16_t id, const char *file) { return upload(id, file, HEADSET); }
+EXPORT int32_t Fenlario_UploadRingtone(uint16_t id, const char *file) { return upload(id, file, HEADSET); }
 EXPORT int32_t Fenlario_UploadImage(uint16_t id, const char *file) { return upload(id, file, CAMERA); }
 
 /* ---- logging ---- */
@@ -1703,7 +1712,7 @@ EXPORT void StandIn_Battery(uint16_t id, uint8_t level, bool charging)
 EXPORT bool StandIn_PressButton(uint16_t id, uint16_t button, uint16_t action)
 {
     Dev *d = find(id);
-    if (!d || d->kind != HEADSET || button < 1 || button > NBUTTONS || d->takenAction[button - 1] != action || !action) return false;
+    if (!d || d->kind != HEADSET || button < 1 || button > NBUTTONS || !action || action >= 32 || !(d->takenActions[button - 1] & 1u << action)) return false;
     if (gnpCb) gnpCb(id, buttons_block(button - 1, action));
     return true;
 }

@@ -83,18 +83,20 @@ namespace ObmeVia.Tests
                 var inputs = new List<ButtonConfigurationEventArgs>();
                 session.Service.ButtonConfigurationInput += (s, e) => inputs.Add(e);
                 var hook = buttons[0];
-                hook.Actions = new Dictionary<int, string> { { 2, "Double tap" } };
                 headset.SetConfigurableButtons(new List<IConfigurableButton> { hook });
                 Assert.True(StandIn.PressButton(StandIn.Headset, 1, 2));
+                Assert.True(StandIn.PressButton(StandIn.Headset, 1, 1));
                 Assert.False(StandIn.PressButton(StandIn.Headset, 2, 1));
-                var input = inputs.Single();
-                Assert.Equal(1, input.DeviceId);
-                Assert.Equal(1, input.ButtonTypekey);
-                Assert.Equal(2, input.ButtonEventTypeKey);
+                Assert.Equal(2, inputs.Count);
+                Assert.Equal(1, inputs[0].DeviceId);
+                Assert.Equal(1, inputs[0].ButtonTypekey);
+                Assert.Equal(new[] { 2, 1 }, inputs.Select(i => i.ButtonEventTypeKey));
 
-                headset.ResetConfigurableButtons(new List<IConfigurableButton> { hook });
+                hook.Actions = new Dictionary<int, string>();
+                Assert.Equal(DeviceStatus.ReturnOk, headset.ResetConfigurableButtons(new List<IConfigurableButton> { hook }));
                 Assert.False(StandIn.PressButton(StandIn.Headset, 1, 2));
-                Assert.Single(inputs);
+                Assert.False(StandIn.PressButton(StandIn.Headset, 1, 1));
+                Assert.Equal(2, inputs.Count);
             }
         }
 

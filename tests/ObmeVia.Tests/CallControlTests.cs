@@ -22,9 +22,11 @@ namespace ObmeVia.Tests
                 headset.SetCallOnHold(true);
                 headset.SetAudioLinkState(true);
                 Assert.Equal("offHook=1;ringer=1;mute=1;hold=1;online=1", StandIn.Inspect(StandIn.Headset, "call"));
+                Assert.True(headset.IsOffHook && headset.IsRinging && headset.IsMicrophoneMuted && headset.IsOnHold && headset.IsAudioLinkOpen);
                 headset.SetRinger(false);
                 headset.SetCallOnHold(false);
                 Assert.Equal("offHook=1;ringer=0;mute=1;hold=0;online=1", StandIn.Inspect(StandIn.Headset, "call"));
+                Assert.False(headset.IsRinging || headset.IsOnHold);
 
                 Action[] notSupported =
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace ObmeVia.Tests
@@ -159,11 +160,23 @@ namespace ObmeVia.Tests
                 Assert.True(headset.IsLeftEarbudStatusSupported);
                 Assert.False(headset.GetLeftEarbudStatus);
                 var earbud = new Waiter<LeftEarbudStatusEventArgs>();
-                headset.LeftEarbudStatus += (s, e) => earbud.Set(e);
+                var second = new Waiter<LeftEarbudStatusEventArgs>();
+                int firstCalls = 0;
+                EventHandler<LeftEarbudStatusEventArgs> first = (s, e) => { Interlocked.Increment(ref firstCalls); earbud.Set(e); };
+                headset.LeftEarbudStatus += first;
+                headset.LeftEarbudStatus += (s, e) => second.Set(e);
                 StandIn.LeftEarbud(StandIn.Headset, true);
                 Assert.Equal(1, earbud.Wait().DeviceId);
                 Assert.True(earbud.Value.Value);
+                Assert.True(second.Wait().Value);
                 Assert.True(headset.GetLeftEarbudStatus);
+                headset.LeftEarbudStatus -= first;
+                var later = new Waiter<LeftEarbudStatusEventArgs>();
+                headset.LeftEarbudStatus += (s, e) => later.Set(e);
+                StandIn.LeftEarbud(StandIn.Headset, false);
+                Assert.False(later.Wait().Value);
+                Thread.Sleep(200);
+                Assert.Equal(1, firstCalls);
 
                 HearThroughSettingChangeHandlerEventArgs hearThrough = null;
                 session.Service.HearThroughSettingChangeHandlerInput += (s, e) => hearThrough = e;
@@ -172,11 +185,16 @@ namespace ObmeVia.Tests
                 Assert.True(hearThrough.Enabled);
 
                 var quality = new Waiter<LinkQualityEventArgs>();
+                var secondQuality = new Waiter<LinkQualityEventArgs>();
                 EventHandler<LinkQualityEventArgs> handler = (s, e) => quality.Set(e);
+                EventHandler<LinkQualityEventArgs> secondHandler = (s, e) => secondQuality.Set(e);
                 headset.LinkQuality += handler;
+                headset.LinkQuality += secondHandler;
                 Assert.True(StandIn.LinkQuality(StandIn.Headset, LinkQuality.High));
                 Assert.Equal(LinkQuality.High, quality.Wait().LinkQuality);
+                Assert.Equal(LinkQuality.High, secondQuality.Wait().LinkQuality);
                 headset.LinkQuality -= handler;
+                headset.LinkQuality -= secondHandler;
                 Assert.False(StandIn.LinkQuality(StandIn.Headset, LinkQuality.Low));
             }
         }

@@ -80,7 +80,8 @@ namespace ObmeVia.Tests
                 Assert.Equal(DeviceStatus.ReturnOk, headset.UploadWavRingtone(file));
                 Assert.Equal(new[] { "InProgress 0", "Completed 100" }, progress.Select(p => p.Status + " " + p.Percentage));
                 Assert.Equal("5000 bytes uploaded", progress.Last().Message);
-                Assert.Equal("Functionality not supported by device.", Assert.Throws<Exception>(() => headset.UploadRingtone(file)).Message);
+                Assert.Equal(DeviceStatus.ReturnOk, headset.UploadRingtone(file));
+                Assert.Equal(4, progress.Count);
                 Assert.Equal(DeviceStatus.ReturnOk, session.Camera.UploadImage(file));
                 Assert.Equal(2, progress.Last().DeviceId);
                 File.Delete(file);

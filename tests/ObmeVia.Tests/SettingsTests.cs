@@ -22,6 +22,7 @@ namespace ObmeVia.Tests
                 Assert.Equal(new[] { "Sidetone", "Ringtone", "Device name" }, settings.Select(s => s.SettingName));
                 var ringtone = settings[1];
                 Assert.Equal(ControlType.ComboBox, ringtone.ControlType);
+                Assert.Equal(new[] { false, true, false }, settings.Select(s => s.IsPcSetting));
                 Assert.Equal(new[] { "0 Off", "1 Tone 1", "2 Tone 2" }, ringtone.SettingValues.Select(v => v.Key + " " + v.Value));
                 var dependency = ringtone.SettingValues[0].DependencySettings.Single();
                 Assert.Equal(Sidetone, dependency.Guid);
@@ -109,7 +110,7 @@ namespace ObmeVia.Tests
                 var time = new DateTime(2026, 12, 14, 9, 30, 15);
                 headset.SetDateTime(time);
                 Assert.Equal(time, headset.GetTimestamp());
-                var stamp = new DateTime(2027, 1, 2, 3, 4, 5, DateTimeKind.Utc);
+                var stamp = new DateTime(2040, 10, 1, 6, 45, 30, DateTimeKind.Utc);
                 headset.SetTimestamp(stamp);
                 Assert.Equal(stamp, headset.GetTimestamp());
             }

@@ -58,7 +58,7 @@ namespace ObmeVia.Tests
                 Assert.Equal("HS70A1B2C3D4", headset.ElectronicSerialNumber);
                 Assert.Equal("3.1.2", headset.FirmwareVersion);
                 Assert.Equal("/dev/hidraw1", headset.UsbDevicePath);
-                Assert.StartsWith("USB\\VID_0B0E&PID_0A12", headset.ParentInstanceId);
+                Assert.StartsWith("USB\\VID_F1E0&PID_0A12", headset.ParentInstanceId);
                 Assert.True(headset.IsDongleDevice);
                 Assert.Equal("Fenlario Link Dongle", headset.DongleName);
                 Assert.Equal(ErrorStatus.NoError, headset.ErrorStatus);
@@ -159,9 +159,10 @@ namespace ObmeVia.Tests
         {
             var zip = System.IO.Path.GetTempFileName();
             var updated = new System.Collections.Concurrent.ConcurrentBag<int>();
-            var bothUpdated = new System.Threading.CountdownEvent(2);
+            var bothUpdated = new System.Threading.CountdownEvent(4);
             var catalogue = new DeviceCatalogue { PreloadZipFile = zip, RefreshAtConnect = true, RefreshScope = 3, DelayInSecondsBeforeStartingRefresh = 7 };
             catalogue.OnDeviceDataUpdated += (s, e) => { updated.Add(e.DeviceId); bothUpdated.Signal(); };
+            catalogue.OnDeviceDataUpdated += (s, e) => bothUpdated.Signal();
             var config = new ConfigurationParams
             {
                 DeviceCatalogue = catalogue,
@@ -211,6 +212,7 @@ namespace ObmeVia.Tests
                 Assert.Throws<Exception>(() => integration.AudioOutputDeviceName = "Speaker");
                 Assert.Throws<Exception>(() => integration.CallControlDeviceName = "Headset");
                 Assert.Throws<ArgumentException>(() => integration.ConnectClient(Guid.NewGuid(), "", new Version(1, 0)));
+                Assert.Equal("ClientVersion", Assert.Throws<ArgumentNullException>(() => integration.ConnectClient(Guid.NewGuid(), "Softphone", null)).ParamName);
             }
             finally
             {
