@@ -196,7 +196,8 @@ namespace ObmeVia
                     updatedSettings[index].SettingVisibility = setting.SettingVisibility;
 
                     // A null CurrentValue is replaced with an empty string on the caller's own
-                    // object, so the caller sees this change after the call.
+                    // object, so the caller sees this change after the call. An empty Byte value
+                    // is written as 0.
                     if (setting.CurrentValue == null)
                         setting.CurrentValue = string.Empty;
 
@@ -205,7 +206,7 @@ namespace ObmeVia
                         updatedSettings[index].CurrentValue =
                             Marshal.AllocHGlobal(Marshal.SizeOf(setting.CurrentValue.Length));
                         Marshal.WriteInt32(updatedSettings[index].CurrentValue,
-                            Convert.ToInt16(setting.CurrentValue + '\0'));
+                            setting.CurrentValue.Length == 0 ? 0 : Convert.ToInt16(setting.CurrentValue + '\0'));
                     }
                     else
                     {
@@ -529,16 +530,16 @@ namespace ObmeVia
                             versionInfo.ReleaseDate = Marshal.PtrToStringAnsi(firmwareinfo[i].ReleaseDate);
                             versionInfo.ReleaseNotes = Marshal.PtrToStringUni(firmwareinfo[i].ReleaseNotes);
                             firmware.Add(versionInfo);
-                            // The cursor advance is inside the try, so if an entry throws, the
-                            // next iteration reads that same entry again.
-                            if (Environment.Is64BitProcess)
-                                firmwarelist.FirmwareInfo = new IntPtr((long) firmwarelist.FirmwareInfo + offset);
-                            else
-                                firmwarelist.FirmwareInfo = new IntPtr((int)firmwarelist.FirmwareInfo + offset);
                         }
                         catch
                         {
                         }
+                        // The advance sits outside the try so an entry that fails to parse still
+                        // moves the cursor to the next one.
+                        if (Environment.Is64BitProcess)
+                            firmwarelist.FirmwareInfo = new IntPtr((long) firmwarelist.FirmwareInfo + offset);
+                        else
+                            firmwarelist.FirmwareInfo = new IntPtr((int)firmwarelist.FirmwareInfo + offset);
                     }
                 }
             }

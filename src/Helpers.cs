@@ -88,9 +88,9 @@ namespace ObmeVia
         {
             // Marshal.StringToHGlobalAnsi() uses the system default encoding to convert
             // to Ansi. That however is not UTF-8 on everybody's desktop.
-            byte[] buffer = new byte[Encoding.UTF8.GetByteCount(utf16String)];
-            // The buffer holds no trailing zero byte, so native code expecting a zero-terminated
-            // string needs the length passed separately; a null input throws.
+            // One byte more than the text keeps a trailing zero, so the native string is
+            // zero-terminated; a null input throws.
+            byte[] buffer = new byte[Encoding.UTF8.GetByteCount(utf16String) + 1];
             Encoding.UTF8.GetBytes(utf16String, 0, utf16String.Length, buffer, 0);
             // The caller owns this memory and must release it with Marshal.FreeHGlobal.
             IntPtr utf8String = Marshal.AllocHGlobal(buffer.Length);

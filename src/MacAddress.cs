@@ -73,7 +73,7 @@ namespace ObmeVia
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            return -1984154133 + System.Collections.Generic.EqualityComparer<byte[]>.Default.GetHashCode(Address);
+            return Address.Aggregate(-1984154133, (hash, b) => hash * 31 + b);
         }
     }
 }

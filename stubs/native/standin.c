@@ -1122,11 +1122,11 @@ EXPORT int32_t Fenlario_SetRemoteMmiAction(uint16_t id, int32_t type, MmiOutput 
 EXPORT void Fenlario_RegisterRemoteMmiCallback(void (*cb)(uint16_t, int32_t, int32_t)) { mmiCb = cb; }
 
 /* ---- firmware ---- */
-static const char *const headsetOffered[] = { "3.1.2", "3.2.0" };
+static const char *const headsetOffered[] = { "3.1.2", "3.2.0-beta", "3.2.0" };
 static const char *const cameraOffered[] = { "1.8.0" };
 static const char *const *offered(Dev *d, int *n)
 {
-    *n = d->kind == HEADSET ? 2 : 1;
+    *n = d->kind == HEADSET ? 3 : 1;
     return d->kind == HEADSET ? headsetOffered : cameraOffered;
 }
 static int version_cmp(const char *a, const char *b)

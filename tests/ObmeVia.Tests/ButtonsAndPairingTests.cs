@@ -21,6 +21,7 @@ namespace ObmeVia.Tests
                 Assert.Equal(new[] { "Office Phone*", "Laptop", "Tablet" }, Paired(headset));
                 Assert.Equal("00:1A:7D:DA:71:02", paired[1].BluetoothAddress.ToString());
                 Assert.Equal("Office Phone", headset.GetConnectedDeviceName);
+                Assert.Equal(3, paired.Concat(headset.GetPairedDevice()).Select(d => d.BluetoothAddress).Distinct().Count());
 
                 headset.ConnectPairedDevice(paired[1].BluetoothAddress);
                 Assert.Equal(new[] { "Office Phone", "Laptop*", "Tablet" }, Paired(headset));

@@ -76,6 +76,11 @@ namespace ObmeVia.Tests
                 Assert.Equal(string.Empty, name[0].CurrentValue);
                 Assert.Equal("Device name", session.Headset.GetFailedSettings().Single().Name);
                 Assert.Equal("My Headset", Value(session.Headset, DeviceName));
+
+                var sidetone = session.Headset.GetSettingDetails(Sidetone);
+                sidetone[0].CurrentValue = null;
+                Assert.Equal(DeviceStatus.ReturnOk, session.Headset.SetSettings(sidetone));
+                Assert.Equal("0", Value(session.Headset, Sidetone));
             }
         }
 
