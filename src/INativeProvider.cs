@@ -98,7 +98,7 @@ namespace ObmeVia
         DeviceStatus GetTimestamp(UInt16 deviceId, out IntPtr result);
         DeviceStatus ConfigureDeviceLogging(UInt16 deviceId, bool enable);
         bool IsDeviceLogEnabled(UInt16 deviceId);
-        void RegisterDeviceLogCallback(DeviceLoggingFunc deviceGnpEventCallbackPointer);
+        void RegisterDeviceLogCallback(DeviceLoggingFunc deviceLoggingCallbackPointer);
         void RegisterBatteryStatusUpdateCallBack(RegisterBatteryStatusUpdateFunc registerBatteryStatusUpdateCallbackPointer);
         IntPtr GetMultiESN(UInt16 deviceId);
         void FreeMap(IntPtr map);

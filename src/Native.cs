@@ -925,13 +925,13 @@ namespace ObmeVia
 
         //RegisterDevLogCallback
         [DllImport("libjabra.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "Fenlario_RegisterDevLogCallback")]
-        static extern internal void Fenlario_RegisterDevLogCallback([MarshalAs(UnmanagedType.FunctionPtr)] DeviceLoggingFunc devGnpEventCallbackPonter);
+        static extern internal void Fenlario_RegisterDevLogCallback([MarshalAs(UnmanagedType.FunctionPtr)] DeviceLoggingFunc deviceLoggingCallbackPointer);
         /// <summary>
         /// The delegate must be kept referenced by the caller while registered.
         /// </summary>
-        public void RegisterDeviceLogCallback([MarshalAs(UnmanagedType.FunctionPtr)] DeviceLoggingFunc deviceGnpEventCallbackPointer)
+        public void RegisterDeviceLogCallback([MarshalAs(UnmanagedType.FunctionPtr)] DeviceLoggingFunc deviceLoggingCallbackPointer)
         {
-            Fenlario_RegisterDevLogCallback(deviceGnpEventCallbackPointer);
+            Fenlario_RegisterDevLogCallback(deviceLoggingCallbackPointer);
         }
 
         //RegisterBatteryStatusUpdateCallbackV2
