@@ -260,7 +260,7 @@ namespace ObmeVia
         [ExcludeFromCodeCoverage]
         public virtual bool Lock()
         {
-            return (bool)(Helpers.NativeProvider.GetLock((UInt16)this.DeviceId) == DeviceStatus.ReturnOk);
+            return Helpers.NativeProvider.GetLock((UInt16)this.DeviceId) == DeviceStatus.ReturnOk;
         }
 
         /// <summary>       
@@ -269,7 +269,7 @@ namespace ObmeVia
         [ExcludeFromCodeCoverage]
         public virtual bool Unlock()
         {
-            return (bool)(Helpers.NativeProvider.ReleaseLock((UInt16)this.DeviceId) == DeviceStatus.ReturnOk);
+            return Helpers.NativeProvider.ReleaseLock((UInt16)this.DeviceId) == DeviceStatus.ReturnOk;
         }
 
         #endregion

@@ -33,7 +33,7 @@ namespace ObmeVia
                     var offset = Marshal.SizeOf(typeof (SettingInfo));
                     var keyValueOffset = Marshal.SizeOf(typeof (ListKeyValue));
                     var dependentOffset = Marshal.SizeOf(typeof (DependencySettingss));
-                    for (var i = 0; i < (long) currentDeviceSettings.SettingCount; i++)
+                    for (var i = 0; i < currentDeviceSettings.SettingCount; i++)
                     {
                         var outSetting = new Setting();
                         // Each iteration reads the element that SettingInfos currently points at;
@@ -518,7 +518,7 @@ namespace ObmeVia
                 {
                     var offset = Marshal.SizeOf(typeof (FirmwareInformation));
                     var firmwareinfo = new FirmwareInformation[firmwarelist.Count];
-                    for (var i = 0; i < (long) firmwarelist.Count; i++)
+                    for (var i = 0; i < firmwarelist.Count; i++)
                     {
                         try
                         {
