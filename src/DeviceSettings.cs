@@ -91,14 +91,14 @@ namespace ObmeVia
                                     {
                                         
                                         var dependentSetting = new DependencySetting();
-                                        var deviceDependencySettint = (DependencySettingss)Marshal.PtrToStructure(keyValue.DependencySeting,typeof(DependencySettingss));
+                                        var deviceDependencySetting = (DependencySettingss)Marshal.PtrToStructure(keyValue.DependencySeting,typeof(DependencySettingss));
                                         // IntPtr addition advances the local copy of the
                                         // dependency cursor by one DependencySettingss. It changes
                                         // only this marshalled copy, so the native array is left
                                         // as it was.
                                         keyValue.DependencySeting += dependentOffset;
-                                        dependentSetting.EnableFlag = deviceDependencySettint.EnableFlag;
-                                        dependentSetting.Guid = deviceDependencySettint.Guid;
+                                        dependentSetting.EnableFlag = deviceDependencySetting.EnableFlag;
+                                        dependentSetting.Guid = deviceDependencySetting.Guid;
                                         indivSettingValue.DependencySettings.Add(dependentSetting);
                                     }
                                 }
@@ -631,10 +631,10 @@ namespace ObmeVia
             if (tempStatus == DeviceStatus.ReturnOk)
             {
                 var eqSize = Marshal.SizeOf(typeof (EqualizerBands));
-                var temgain = gainbands;
+                var gainCursor = gainbands;
                 for (var i = 0; i < bands; i++)
                 {
-                    var equalizerBands = (EqualizerBands) Marshal.PtrToStructure(temgain, typeof (EqualizerBands));
+                    var equalizerBands = (EqualizerBands) Marshal.PtrToStructure(gainCursor, typeof (EqualizerBands));
                     eqbands.Add(new EqualizerBand
                     {
                         CenterFrequency=equalizerBands.centerFrequency,
@@ -642,9 +642,9 @@ namespace ObmeVia
                         MaxGain = equalizerBands.maxGain
                     });
                     if (Environment.Is64BitProcess)
-                        temgain = new IntPtr((long)temgain + eqSize);
+                        gainCursor = new IntPtr((long)gainCursor + eqSize);
                     else
-                        temgain = new IntPtr((int)temgain + eqSize);
+                        gainCursor = new IntPtr((int)gainCursor + eqSize);
                 }
             }
             // gainbands is freed with FreeHGlobal, so it is taken to be HGlobal memory. It can be
